@@ -111,6 +111,8 @@ namespace LogXUser
             this.cBPortNames = new System.Windows.Forms.ComboBox();
             this.GetPorts = new System.Windows.Forms.Button();
             this.iTabControl = new System.Windows.Forms.TabControl();
+            this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.exitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.iConfiguration.SuspendLayout();
             this.HMIDetails.SuspendLayout();
             this.iBasicConfiguration.SuspendLayout();
@@ -125,6 +127,7 @@ namespace LogXUser
             this.ConnectionPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DGVScanDevices)).BeginInit();
             this.iTabControl.SuspendLayout();
+            this.menuStrip1.SuspendLayout();
             this.SuspendLayout();
             // 
             // iPort
@@ -704,6 +707,19 @@ namespace LogXUser
             this.iTabControl.Name = "iTabControl";
             this.iTabControl.SelectedIndex = 0;
             // 
+            // menuStrip1
+            // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.exitToolStripMenuItem});
+            resources.ApplyResources(this.menuStrip1, "menuStrip1");
+            this.menuStrip1.Name = "menuStrip1";
+            // 
+            // exitToolStripMenuItem
+            // 
+            this.exitToolStripMenuItem.Name = "exitToolStripMenuItem";
+            resources.ApplyResources(this.exitToolStripMenuItem, "exitToolStripMenuItem");
+            this.exitToolStripMenuItem.Click += new System.EventHandler(this.exitToolStripMenuItem_Click);
+            // 
             // LogXUser
             // 
             resources.ApplyResources(this, "$this");
@@ -713,6 +729,8 @@ namespace LogXUser
             this.Controls.Add(this.IMEI_Lbl);
             this.Controls.Add(this.LblConnection);
             this.Controls.Add(this.iTabControl);
+            this.Controls.Add(this.menuStrip1);
+            this.MainMenuStrip = this.menuStrip1;
             this.Name = "LogXUser";
             this.iConfiguration.ResumeLayout(false);
             this.HMIDetails.ResumeLayout(false);
@@ -732,6 +750,8 @@ namespace LogXUser
             this.ConnectionPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.DGVScanDevices)).EndInit();
             this.iTabControl.ResumeLayout(false);
+            this.menuStrip1.ResumeLayout(false);
+            this.menuStrip1.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -816,5 +836,7 @@ namespace LogXUser
 		private System.Windows.Forms.DataGridViewTextBoxColumn DeviceName;
 		private System.Windows.Forms.DataGridViewTextBoxColumn DeviceAddressGV;
 		private System.Windows.Forms.DataGridViewTextBoxColumn ManuCode;
+		private System.Windows.Forms.MenuStrip menuStrip1;
+		private System.Windows.Forms.ToolStripMenuItem exitToolStripMenuItem;
 	}
 }
