@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Configuration;
+using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
 using System.Reflection;
@@ -8,6 +9,7 @@ using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using MySqlConnector;
+using Npgsql;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -125,14 +127,20 @@ namespace LogXUser.Tests
             Shell("mysql < src/connectiondb.sql && mysql < src/lconnectiondb.sql");
         }
 
-        /// <summary>Runs SQL on a database named in App.config; each row comes back as its values joined by '|'.</summary>
+        /// <summary>
+        /// Runs SQL on a database named in App.config (connectiondbpgs is the PostgreSQL one);
+        /// each row comes back as its values joined by '|'.
+        /// </summary>
         public static List<string> Sql(string db, string sql)
         {
             var rows = new List<string>();
-            using (var con = new MySqlConnection(ConfigurationManager.ConnectionStrings[db].ConnectionString))
+            string text = ConfigurationManager.ConnectionStrings[db].ConnectionString;
+            using (DbConnection con = db == "connectiondbpgs" ? (DbConnection)new NpgsqlConnection(text) : new MySqlConnection(text))
             {
                 con.Open();
-                using (MySqlDataReader r = new MySqlCommand(sql, con).ExecuteReader())
+                DbCommand command = con.CreateCommand();
+                command.CommandText = sql;
+                using (DbDataReader r = command.ExecuteReader())
                 {
                     while (r.Read())
                     {
