@@ -12,7 +12,7 @@ namespace LogXUser
     {
         /// <summary>
         /// txlen is the length to send for frames 1-4 and 8. reclen is both the received byte count
-        /// and, after createframe(5-7), the built frame length.
+        /// and, after createframe(5-7), the built frame length that EXPORT_Click sends.
         /// </summary>
         int SrNo, reclen, txlen;
         /// <summary>
@@ -328,7 +328,7 @@ namespace LogXUser
                             charArray[i++] = Convert.ToByte(dr["AddressType"]);
                         }
                         con.Close();
-                        // For frames 6 and 7 the built length is left in reclen, not txlen, and
+                        // For frames 5, 6 and 7 the built length is left in reclen, not txlen, and
                         // EXPORT_Click writes that many bytes.
                         reclen = i;
                         c = Convert.ToInt32(i - 3);
@@ -825,7 +825,7 @@ namespace LogXUser
                     checkdata();
                     createframe(5);
                     checkdata();
-                    iPort.Write(charArray, 0, 33);
+                    iPort.Write(charArray, 0, reclen);
                     Thread.Sleep(5000);
 
                     reclen = iPort.BytesToRead;

@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Data.Common;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Threading;
@@ -70,10 +71,10 @@ namespace LogXUser.Tests
             return (T)form.Controls.Find(name, true)[0];
         }
 
-        /// <summary>Brings the control's tabs to the front, as a user would, and clicks it.</summary>
-        public static void Press(this Form form, string name)
+        /// <summary>Brings the control's tabs to the front, as a user would.</summary>
+        public static T Show<T>(this Form form, string name) where T : Control
         {
-            Control control = form.Find<Control>(name);
+            T control = form.Find<T>(name);
             for (Control c = control; c != null; c = c.Parent)
             {
                 if (c is TabPage)
@@ -81,7 +82,41 @@ namespace LogXUser.Tests
                     ((TabControl)c.Parent).SelectedTab = (TabPage)c;
                 }
             }
-            ((IButtonControl)control).PerformClick();
+            return control;
+        }
+
+        public static void Press(this Form form, string name)
+        {
+            ((IButtonControl)form.Show<Control>(name)).PerformClick();
+        }
+
+        public static void Pick(this Form form, string combo, string item)
+        {
+            form.Show<ComboBox>(combo).SelectedItem = item;
+        }
+
+        public static void TypeIn(this Form form, string box, string text)
+        {
+            form.Show<TextBox>(box).Text = text;
+        }
+
+        public static void UpdateMasters(this Form form)
+        {
+            Assert.Equal(new[] { "Sucessfully Updated" }, Messages(() => form.Press("UpdateDbFrmIntrnt")));
+        }
+
+        public static List<string> AddDevice(this Form form, string type, string name, string address)
+        {
+            form.Pick("DeviceTypeDropDn", type);
+            form.Pick("DeviceNameDropDn", name);
+            form.TypeIn("DeviceAddressInput", address);
+            return Messages(() => form.Press("AddDevices"));
+        }
+
+        public static string[] Grid(this Form form)
+        {
+            return form.Find<DataGridView>("DGVDeviceDetails").Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
+                .Select(r => string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray();
         }
 
         /// <summary>
