@@ -55,7 +55,14 @@ namespace LogXUser.Tests
                     Application.Exit();
                 };
                 Application.Idle += idle;
-                typeof(LogXUser).Assembly.EntryPoint.Invoke(null, null);
+                try
+                {
+                    typeof(LogXUser).Assembly.EntryPoint.Invoke(null, null);
+                }
+                catch (TargetInvocationException ex)
+                {
+                    error = ex.InnerException;
+                }
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
@@ -98,6 +105,17 @@ namespace LogXUser.Tests
         public static void TypeIn(this Form form, string box, string text)
         {
             form.Show<TextBox>(box).Text = text;
+        }
+
+        /// <summary>The basic settings' boxes, in the order of lbasicsetting's columns.</summary>
+        public static readonly string[] SettingBoxes = { "NoOfDev", "APNNumber", "IPAddress1", "IPAddress2", "IPAddress3", "IPAddress4", "ServerPort", "suttxtbox", "dbttxtbx", "Noofframes" };
+
+        public static void TypeInSettings(this Form form, params string[] values)
+        {
+            for (int k = 0; k < SettingBoxes.Length; k++)
+            {
+                form.TypeIn(SettingBoxes[k], values[k]);
+            }
         }
 
         public static void UpdateMasters(this Form form)

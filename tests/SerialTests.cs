@@ -8,6 +8,7 @@ namespace LogXUser.Tests
     public class SerialTests
     {
         const string Imei = "356938035643809";
+        static readonly string[] Settings = { "2", "web.apn", "10", "0", "0", "5", "4000", "30", "60", "10" };
 
         public SerialTests()
         {
@@ -18,16 +19,6 @@ namespace LogXUser.Tests
         {
             form.Pick("cBPortNames", LoggerStandIn.Port);
             Assert.Empty(Harness.Messages(() => form.Press("SaveConnect")));
-        }
-
-        static void EnterBasicSettings(Form form)
-        {
-            string[] boxes = { "NoOfDev", "APNNumber", "IPAddress1", "IPAddress2", "IPAddress3", "IPAddress4", "ServerPort", "suttxtbox", "dbttxtbx", "Noofframes" };
-            string[] values = { "2", "web.apn", "10", "0", "0", "5", "4000", "30", "60", "10" };
-            for (int k = 0; k < boxes.Length; k++)
-            {
-                form.TypeIn(boxes[k], values[k]);
-            }
         }
 
         static string Hex(string text)
@@ -84,7 +75,7 @@ namespace LogXUser.Tests
                 Harness.Run(form =>
                 {
                     form.UpdateMasters();
-                    EnterBasicSettings(form);
+                    form.TypeInSettings(Settings);
                     form.AddDevice("Energy Meter", "EM 200", "5");
                     form.AddDevice("Inverter", "INV 10", "7");
                     Assert.Equal(new[] { "Records inserted successfully" }, Harness.Messages(() => form.Press("SaveDevices")));
@@ -114,7 +105,7 @@ namespace LogXUser.Tests
             {
                 Harness.Run(form =>
                 {
-                    EnterBasicSettings(form);
+                    form.TypeInSettings(Settings);
                     var fixedAddress = form.Show<CheckBox>("cBISIP");
                     string[] hidden = { "IPAddress1", "IPAddress2", "IPAddress3", "IPAddress4", "ServerPort", "LblSP", "LblSIPA" };
                     fixedAddress.Checked = true;
