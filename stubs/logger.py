@@ -66,8 +66,7 @@ class Logger:
         """Address, then function code, register address and count a make row, then the CRC."""
         if data[0] not in self.slaves:
             return b''
-        function = data[1] if len(data) >= 8 else 0
-        count = min(2 * (data[4] << 8 | data[5]), 250) if len(data) >= 8 else 0
+        function, count = (data[1], min(2 * (data[4] << 8 | data[5]), 250)) if len(data) >= 8 else (0, 0)
         return with_crc(bytes([data[0], function, count]) + bytes(count))
 
 

@@ -35,7 +35,7 @@ namespace LogXUser.Tests
                 }
             };
             process.BeginOutputReadLine();
-            for (int k = 0; k < 100 && Received().Length == 0 && !File.Exists(Port); k++)
+            for (int k = 0; k < 100 && !File.Exists(Port); k++)
             {
                 Thread.Sleep(50);
             }
