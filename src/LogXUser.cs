@@ -930,9 +930,9 @@ namespace LogXUser
 
         /// <summary>
         /// Computes the Modbus CRC-16 (start value 0xFFFF, reflected polynomial 0xA001) over
-        /// charArray[0..nobyte-1]. It appends the result high byte first at charArray[nobyte], so
-        /// 0x1234 gives 0x12 then 0x34, and txlen becomes nobyte + 2. The loop counter k is a byte,
-        /// so nobyte has to stay below 256.
+        /// charArray[0..nobyte-1]. It appends the result low byte first at charArray[nobyte], as
+        /// Modbus sends it, so 0x1234 gives 0x34 then 0x12, and txlen becomes nobyte + 2. The loop
+        /// counter k is a byte, so nobyte has to stay below 256.
         /// </summary>
         void Compute_CRC(int nobyte)
         {
@@ -959,8 +959,8 @@ namespace LogXUser
                     }
                 }
             }
-            charArray[nobyte] = Convert.ToByte(wCRC >> 8);
-            charArray[nobyte + 1] = Convert.ToByte(0xff & wCRC);
+            charArray[nobyte] = Convert.ToByte(0xff & wCRC);
+            charArray[nobyte + 1] = Convert.ToByte(wCRC >> 8);
             txlen = nobyte + 2;
         }
 

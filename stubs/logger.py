@@ -30,7 +30,7 @@ def crc16(data):
 
 def with_crc(data):
     crc = crc16(data)
-    return data + bytes([crc >> 8, crc & 0xFF])
+    return data + bytes([crc & 0xFF, crc >> 8])
 
 
 class Logger:

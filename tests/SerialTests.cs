@@ -63,7 +63,7 @@ namespace LogXUser.Tests
                     Assert.Equal(Color.LightGreen, status[0].Style.BackColor);
                     Assert.Equal(Color.Red, status[1].Style.BackColor);
                 });
-                Assert.Equal(new[] { "01 00 00", "01 03 0b b8 00 02 0a 46", "09 03 0b b8 00 02 42 47" }, logger.Received());
+                Assert.Equal(new[] { "01 00 00", "01 03 0b b8 00 02 46 0a", "09 03 0b b8 00 02 47 42" }, logger.Received());
             }
         }
 
