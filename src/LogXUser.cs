@@ -151,9 +151,14 @@ namespace LogXUser
         private void SaveConnect_Click(object sender, EventArgs e)
         {
             iConfiguration.IsAccessible = false;
-            string portname = cBPortNames.SelectedItem.ToString();
+            string portname = Convert.ToString(cBPortNames.SelectedItem);
             if (!iPort.IsOpen)
             {
+                if (portname == "")
+                {
+                    MessageBox.Show("Select Port Name");
+                    return;
+                }
                 iPort.PortName = portname;
                 iPort.Open();
                 createframe(1);
@@ -910,6 +915,11 @@ namespace LogXUser
                     DGVScanDevices.Rows[i].Cells[3].Value = "No Device Connected";
                     DGVScanDevices.Rows[i].Cells[3].Style.BackColor = System.Drawing.Color.AliceBlue;
                     continue;
+                }
+                if (!iPort.IsOpen)
+                {
+                    MessageBox.Show("So Sorry, Port is Closed Make Connection Again & Try :(");
+                    return;
                 }
                 createframe(8);
                 iPort.Write(charArray, 0, txlen);

@@ -33,6 +33,7 @@ namespace LogXUser.Tests
             {
                 Harness.Run(form =>
                 {
+                    Assert.Equal(new[] { "Select Port Name" }, Harness.Messages(() => form.Press("SaveConnect")));
                     Connect(form);
                     Assert.Equal(Imei, form.Find<Label>("IMEI_Lbl").Text);
                     Assert.Equal("Connected", form.Find<Label>("LblConnection").Text);
@@ -51,12 +52,13 @@ namespace LogXUser.Tests
             {
                 Harness.Run(form =>
                 {
-                    Connect(form);
                     var scan = form.Find<DataGridView>("DGVScanDevices");
                     scan.Rows[0].Cells[1].Value = "1";
                     scan.Rows[0].Cells[2].Value = "EM 100";
                     scan.Rows[1].Cells[1].Value = "9";
                     scan.Rows[1].Cells[2].Value = "EM 100";
+                    Assert.Equal(new[] { "So Sorry, Port is Closed Make Connection Again & Try :(" }, Harness.Messages(() => form.Press("CheckStatusBtn")));
+                    Connect(form);
                     form.Press("CheckStatusBtn");
                     var status = Enumerable.Range(0, 5).Select(k => scan.Rows[k].Cells[3]).ToArray();
                     Assert.Equal(new object[] { "Connected", "Not Connected", "No Device Connected", "No Device Connected", "No Device Connected" }, status.Select(c => c.Value));
