@@ -994,19 +994,12 @@ namespace LogXUser
         }
 
         /// <summary>
-        /// Empties the three master tables before copying them from PostgreSQL. If a read or insert
-        /// fails partway, they stay empty or partly filled.
+        /// Empties the three master tables once PostgreSQL has answered the first query, then copies
+        /// them. If a later read or insert fails partway, they stay empty or partly filled.
         /// </summary>
         private void UpdateDbFrmIntrnt_Click(object sender, EventArgs e)
         {
             SqlConnection comm;
-            comm = new SqlConnection();
-            comm.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
-            comm.Open();
-            SqlCommand comm3 = new SqlCommand("Delete from mdevicemake; Delete from mframetable; Delete from mregistertable", comm);
-            comm3.ExecuteNonQuery();
-            comm.Close();
-
             string DevData;
             NpgsqlConnection conn = new NpgsqlConnection();
             conn.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondbpgs"].ConnectionString;
@@ -1015,6 +1008,12 @@ namespace LogXUser
             DevData = "select * from devicemake";
             posInsertCommand.CommandText = DevData;
             NpgsqlDataReader npdr = posInsertCommand.ExecuteReader();
+            comm = new SqlConnection();
+            comm.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
+            comm.Open();
+            SqlCommand comm3 = new SqlCommand("Delete from mdevicemake; Delete from mframetable; Delete from mregistertable", comm);
+            comm3.ExecuteNonQuery();
+            comm.Close();
             while (npdr.Read())
             {
                 comm = new SqlConnection();
