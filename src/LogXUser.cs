@@ -627,13 +627,15 @@ namespace LogXUser
         }
 
         /// <summary>
-        /// Reports the error flag cr. It only shows a message and never stops the calling sequence.
+        /// Reports the error flag cr and clears it, so each error is shown once. It only shows a
+        /// message and never stops the calling sequence.
         /// </summary>
         void checkdata()
         {
             if (cr == 1)
             {
                 MessageBox.Show("Data Not Received/Sent Properly Try Again :(");
+                cr = 0;
             }
             else
             {

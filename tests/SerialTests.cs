@@ -123,6 +123,24 @@ namespace LogXUser.Tests
         }
 
         [Fact]
+        public void AnErrorReplyIsReportedOnce()
+        {
+            using (var logger = new LoggerStandIn(""))
+            {
+                Harness.Run(form =>
+                {
+                    form.TypeInSettings(Settings);
+                    Connect(form);
+                    // An address without a make sends 09 00 00, which the logger refuses with 00 00 00;
+                    // Export reads that reply first.
+                    form.Find<DataGridView>("DGVScanDevices").Rows[0].Cells[1].Value = "9";
+                    form.Press("CheckStatusBtn");
+                    Assert.Equal(new[] { "Data Not Received/Sent Properly Try Again :(", "All Details Exported Successfully :)" }, Harness.Messages(() => form.Press("EXPORT")));
+                });
+            }
+        }
+
+        [Fact]
         public void ConnectWithoutAnswerAndExportWithThePortClosedAreRefused()
         {
             using (var logger = new LoggerStandIn("--silent"))
