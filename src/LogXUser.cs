@@ -507,7 +507,7 @@ namespace LogXUser
                 case 0x66: /* Frame Table*/
                     {
                         SqlConnection con3 = new SqlConnection();
-                        con3.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
+                        con3.ConnectionString = ConfigurationManager.ConnectionStrings["lconnectiondb"].ConnectionString;
                         con3.Open();
                         tempstr = "select * from lframetable";
                         int l = 0;

@@ -1,5 +1,6 @@
 -- lconnectiondb: the user's configuration (basic settings, devices, and the frame and register
--- tables built from them). Loading this file again starts the database afresh.
+-- tables built from them, which the logger's replies update) and the devices the logger reports.
+-- Loading this file again starts the database afresh.
 DROP DATABASE IF EXISTS lconnectiondb;
 CREATE DATABASE lconnectiondb;
 CREATE USER IF NOT EXISTS 'logx'@'localhost' IDENTIFIED BY 'logx';
@@ -22,3 +23,7 @@ INSERT INTO lregistertable SELECT seq, '0', 0, 0 FROM seq_0_to_199;
 CREATE TABLE ldevicestable (Id INT PRIMARY KEY, DeviceType VARCHAR(50), DeviceName VARCHAR(50),
     DeviceAddress INT, ManuCode INT);
 INSERT INTO ldevicestable SELECT seq, '0', '0', 0, 0 FROM seq_0_to_4;
+
+CREATE TABLE mdevicetable (ID INT PRIMARY KEY, DeviceType VARCHAR(50), DeviceName VARCHAR(50),
+    DeviceAddress INT, ManuCode INT);
+INSERT INTO mdevicetable SELECT seq, '', '', 0, 0 FROM seq_0_to_4;

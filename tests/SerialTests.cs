@@ -95,8 +95,7 @@ namespace LogXUser.Tests
                 Assert.Equal(3 + 600, frames[4].Split(' ').Length);
             }
             Assert.Equal(new[] { "1|2|web.apn" + new string('\0', 18) + "|10|0|0|5|4000|30|60|10" }, Harness.Sql("connectiondb", "select * from lbasicsetting"));
-            Assert.Equal(Harness.Sql("lconnectiondb", "select * from lframetable"), Harness.Sql("connectiondb", "select * from lframetable"));
-            Assert.Equal(new[] { "0|Energy Meter|EM 200|5|12", "1|Inverter|INV 10|7|21", "2|||0|0", "3|||0|0", "4|||0|0" }, Harness.Sql("connectiondb", "select * from mdevicetable"));
+            Assert.Equal(new[] { "0|Energy Meter|EM 200|5|12", "1|Inverter|INV 10|7|21", "2|||0|0", "3|||0|0", "4|||0|0" }, Harness.Sql("lconnectiondb", "select * from mdevicetable"));
             Assert.Equal("6|Temperature|40008|1", Harness.Sql("lconnectiondb", "select * from lregistertable where Id=6").Single());
         }
 
