@@ -91,7 +91,7 @@ namespace LogXUser
                 MessageBox.Show("Please Enter " + DeviceNameDropDn.Text + " ID");
                 return;
             }
-            if (DeviceAddressInput.Text == "")
+            if (ManuCodeInput.Text == "")
             {
                 MessageBox.Show("Please Enter Device" + ManuCodeInput.Text + " ID");
                 return;
@@ -270,9 +270,9 @@ namespace LogXUser
                             charArray[i++] = Convert.ToByte(IPAddress3.Text);
                             charArray[i++] = Convert.ToByte(IPAddress4.Text);
 
-                            // Convert.ToInt16 limits the port to 32767; larger or non-numeric text
+                            // Convert.ToUInt16 limits the port to 0-65535; larger or non-numeric text
                             // throws before anything is sent.
-                            c = Convert.ToInt16(ServerPort.Text); /* Port Number*/
+                            c = Convert.ToUInt16(ServerPort.Text); /* Port Number*/
                             k = (0xff) & c;
                             charArray[i++] = Convert.ToByte(k);
                             charArray[i++] = Convert.ToByte(c >> 8);
@@ -592,7 +592,7 @@ namespace LogXUser
                             string ra3 = ra1 + ra2;
                             int ra = Convert.ToInt32(ra3, 16);
                             int pl = Convert.ToInt16(recdata[c++]);
-                            if (ra3 != "0")
+                            if (ra != 0)
                             {
                                 tempstr = "UPDATE lregistertable SET ModbusAddress='" + ra + "',ParameterLength= '" + pl + "' WHERE Id='" + i + "'";
                                 SqlCommand comm3 = new SqlCommand(tempstr, con5);
