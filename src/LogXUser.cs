@@ -24,7 +24,7 @@ namespace LogXUser
         /// <summary>
         /// cr is the error flag read by checkdata.
         /// </summary>
-        int cr, i;
+        int cr;
         string tempstr = "", selecteddevadd = "", selecteddevmake = "";
 
         /// <summary>
@@ -199,7 +199,7 @@ namespace LogXUser
             int i = 0, c = 0;
             SqlConnection con;
             byte[] APNname;
-            int APNLength, k;
+            int APNLength;
             SqlDataReader dr;
             switch (frametype)
             {
@@ -259,8 +259,7 @@ namespace LogXUser
                             c = 5000; /* Port Number*/
                             // The port goes out low byte first, unlike the length field: 5000 =
                             // 0x1388 is sent as 0x88 then 0x13.
-                            k = (0xff) & c;
-                            charArray[i++] = Convert.ToByte(k);
+                            charArray[i++] = Convert.ToByte(0xff & c);
                             charArray[i++] = Convert.ToByte(c >> 8);
                         }
                         else
@@ -273,8 +272,7 @@ namespace LogXUser
                             // Convert.ToUInt16 limits the port to 0-65535; larger or non-numeric text
                             // throws before anything is sent.
                             c = Convert.ToUInt16(ServerPort.Text); /* Port Number*/
-                            k = (0xff) & c;
-                            charArray[i++] = Convert.ToByte(k);
+                            charArray[i++] = Convert.ToByte(0xff & c);
                             charArray[i++] = Convert.ToByte(c >> 8);
                         }
 
@@ -373,8 +371,6 @@ namespace LogXUser
                 // the buffer discards run before anything is built.
                 case 8:
                     {
-                        i = 0;
-
                         // Stale bytes are dropped so that only a reply to this request counts in
                         // CheckStatusBtn_Click.
                         iPort.DiscardInBuffer();
@@ -423,12 +419,10 @@ namespace LogXUser
         {
             string s = "";
             int c = 3, k, devframe = 0;
-            byte j = recdata[0];
-            switch (j)
+            switch (recdata[0])
             {
                 case 0x64: /* MIS ID (IMEI Number) */
                     {
-                        c = 3;
                         // Bytes 3-17 are appended as decimal values, so the label reads as one
                         // digit per byte only when each byte is 0-9.
                         for (; c < 18; c++)
@@ -443,8 +437,6 @@ namespace LogXUser
                     {
                         string pno1, pno2;
                         int pno;
-                        s = null;
-                        c = 3;
                         // Bytes 3-18 (16 bytes) are appended as decimal numbers; the settings
                         // start at byte 19.
                         for (; c < 19; c++)
@@ -509,7 +501,6 @@ namespace LogXUser
                         SqlConnection con3 = new SqlConnection();
                         con3.ConnectionString = ConfigurationManager.ConnectionStrings["lconnectiondb"].ConnectionString;
                         con3.Open();
-                        tempstr = "select * from lframetable";
                         int l = 0;
                         // Reads 25 records of 10 bytes from byte 3 on, in the same layout as frame
                         // 6. Record i goes to lframetable row Id=i.
@@ -577,7 +568,6 @@ namespace LogXUser
                         SqlConnection con5 = new SqlConnection();
                         con5.ConnectionString = ConfigurationManager.ConnectionStrings["lconnectiondb"].ConnectionString;
                         con5.Open();
-                        tempstr = "select * from lregistertable";
                         // Reads 200 records of 3 bytes (address high, address low, parameter
                         // length). Record i goes to lregistertable row Id=i.
                         for (int i = 0; i < 200; i++)
@@ -589,8 +579,7 @@ namespace LogXUser
                             {
                                 ra2 = "0" + ra2;
                             }
-                            string ra3 = ra1 + ra2;
-                            int ra = Convert.ToInt32(ra3, 16);
+                            int ra = Convert.ToInt32(ra1 + ra2, 16);
                             int pl = Convert.ToInt16(recdata[c++]);
                             if (ra != 0)
                             {
@@ -707,7 +696,6 @@ namespace LogXUser
                     if (DGVDeviceDetails.Rows[i].Cells["ManuCode"].Value.ToString() == code)
                     {
                         status = dr["Status"].ToString();
-                        code = dr["ManuCode"].ToString();
                         fcode = dr["FunctionCode"].ToString();
                         raddress = dr["RegisterAddress"].ToString();
                         rcount = dr["RegisterCount"].ToString();
@@ -750,7 +738,6 @@ namespace LogXUser
                         string pname = dr["ParameterName"].ToString();
                         string maddress = dr["ModbusAddress"].ToString();
                         string plength = dr["ParameterLength"].ToString();
-                        code = dr["ManuCode"].ToString();
                         SqlConnection cons = new SqlConnection();
                         cons.ConnectionString = ConfigurationManager.ConnectionStrings["lconnectiondb"].ConnectionString;
                         cons.Open();
@@ -950,12 +937,9 @@ namespace LogXUser
         {
             int wCRC = 0xFFFF;
             int j;
-            int noofbyte;
             byte k;
 
-            noofbyte = nobyte;
-
-            for (k = 0; k < noofbyte; k++)
+            for (k = 0; k < nobyte; k++)
             {
                 wCRC ^= charArray[k];
                 for (j = 8; j > 0; j--)
