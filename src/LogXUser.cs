@@ -36,7 +36,7 @@ namespace LogXUser
             SoftVer.Text = Application.ProductVersion;
             foreach (string s in System.IO.Ports.SerialPort.GetPortNames())
             {
-                cBPortNames.Items.Add(s.ToString());
+                cBPortNames.Items.Add(s);
             }
             SqlConnection con;
             SqlCommand comm;
@@ -99,10 +99,10 @@ namespace LogXUser
             // NoOfDev must be numeric text, or Convert.ToInt32 throws.
             if (SrNo < Convert.ToInt32(NoOfDev.Text))
             {
-                string s = DeviceTypeDropDn.Text.ToString();
-                string r = DeviceNameDropDn.Text.ToString();
-                string t = DeviceAddressInput.Text.ToString();
-                string w = ManuCodeInput.Text.ToString();
+                string s = DeviceTypeDropDn.Text;
+                string r = DeviceNameDropDn.Text;
+                string t = DeviceAddressInput.Text;
+                string w = ManuCodeInput.Text;
                 for (int i = 0; i < SrNo; i++)
                 {
                     if (t == DGVDeviceDetails.Rows[i].Cells[3].Value.ToString())
@@ -135,7 +135,7 @@ namespace LogXUser
                 cBPortNames.ResetText();
                 foreach (string s in System.IO.Ports.SerialPort.GetPortNames())
                 {
-                    cBPortNames.Items.Add(s.ToString());
+                    cBPortNames.Items.Add(s);
                 }
             }
             catch (Exception k)
@@ -251,10 +251,10 @@ namespace LogXUser
                         // boxes are ignored.
                         if (cBISIP.Checked)
                         {
-                            charArray[i++] = Convert.ToByte(34);
-                            charArray[i++] = Convert.ToByte(204);
-                            charArray[i++] = Convert.ToByte(184);
-                            charArray[i++] = Convert.ToByte(160);
+                            charArray[i++] = 34;
+                            charArray[i++] = 204;
+                            charArray[i++] = 184;
+                            charArray[i++] = 160;
 
                             c = 5000; /* Port Number*/
                             // The port goes out low byte first, unlike the length field: 5000 =
@@ -296,9 +296,9 @@ namespace LogXUser
                         reclen = i;
                         // Bytes 1-2 carry the payload length without the 3-byte header, high byte
                         // first. A frame of 3 + 4 + 6 + 25 = 38 bytes gives 35, sent as 0x00 0x23.
-                        c = Convert.ToInt32(i - 3);
-                        charArray[1] = Convert.ToByte((c) >> 8);
-                        charArray[2] = Convert.ToByte(0xff & (c));
+                        c = i - 3;
+                        charArray[1] = Convert.ToByte(c >> 8);
+                        charArray[2] = Convert.ToByte(0xff & c);
                         break;
                     }
                 case 6:
@@ -334,9 +334,9 @@ namespace LogXUser
                         // For frames 5, 6 and 7 the built length is left in reclen, not txlen, and
                         // EXPORT_Click writes that many bytes.
                         reclen = i;
-                        c = Convert.ToInt32(i - 3);
-                        charArray[1] = Convert.ToByte((c) >> 8);
-                        charArray[2] = Convert.ToByte(0xff & (c));
+                        c = i - 3;
+                        charArray[1] = Convert.ToByte(c >> 8);
+                        charArray[2] = Convert.ToByte(0xff & c);
                         break;
                     }
                 case 7:
@@ -360,9 +360,9 @@ namespace LogXUser
                         }
                         con.Close();
                         reclen = i;
-                        c = Convert.ToInt32(i - 3);
-                        charArray[1] = Convert.ToByte((c) >> 8);
-                        charArray[2] = Convert.ToByte(0xff & (c));
+                        c = i - 3;
+                        charArray[1] = Convert.ToByte(c >> 8);
+                        charArray[2] = Convert.ToByte(0xff & c);
                         break;
                     }
                 // Polling request for one scan row. It holds the device address byte, then for
@@ -429,7 +429,7 @@ namespace LogXUser
                         {
                             s += recdata[c].ToString();
                         }
-                        IMEI_Lbl.Text = s.ToString();
+                        IMEI_Lbl.Text = s;
                         IMEI_Lbl.ForeColor = System.Drawing.Color.DarkBlue;
                         break;
                     }
@@ -458,11 +458,11 @@ namespace LogXUser
                         // "1305" = 4869 rather than "135".
                         pno1 = recdata[c++].ToString("X");
                         pno2 = recdata[c++].ToString("X");
-                        if (Convert.ToInt32((pno1), 16) < 16)
+                        if (Convert.ToInt32(pno1, 16) < 16)
                         {
                             pno1 = "0" + pno1;
                         }
-                        pno = Convert.ToInt32((pno2 + pno1), 16);
+                        pno = Convert.ToInt32(pno2 + pno1, 16);
                         ServerPort.Text = pno.ToString();
                         s = "";
                         // The 25 APN bytes are taken as characters, so zero padding stays in the
@@ -515,15 +515,15 @@ namespace LogXUser
                             string ra2 = recdata[c++].ToString("X");
                             // The low register byte is padded to two hex digits, so 0x01, 0x05
                             // becomes "105" = 261 rather than "15" = 21.
-                            if (Convert.ToInt32((ra2), 16) < 16)
+                            if (Convert.ToInt32(ra2, 16) < 16)
                             {
                                 ra2 = "0" + ra2;
                             }
 
-                            int ra = Convert.ToInt32((ra1 + ra2), 16);
+                            int ra = Convert.ToInt32(ra1 + ra2, 16);
                             string rc1 = recdata[c++].ToString("X");
                             string rc2 = recdata[c++].ToString("X");
-                            int rc = Convert.ToInt16((rc1 + rc2), 16);
+                            int rc = Convert.ToInt16(rc1 + rc2, 16);
                             int at = recdata[c++];
                             tempstr = "UPDATE lframetable SET Status='" + status + "',DeviceIndex='" + di + "',ManuCode= '" + mc + "'," +
                                 "DeviceAddress= '" + da + "',FunctionCode='" + fc + "',RegisterAddress='" + ra + "',RegisterCount='" + rc + "',AddressType='" + at + "'" +
@@ -580,7 +580,7 @@ namespace LogXUser
                                 ra2 = "0" + ra2;
                             }
                             int ra = Convert.ToInt32(ra1 + ra2, 16);
-                            int pl = Convert.ToInt16(recdata[c++]);
+                            int pl = recdata[c++];
                             if (ra != 0)
                             {
                                 tempstr = "UPDATE lregistertable SET ModbusAddress='" + ra + "',ParameterLength= '" + pl + "' WHERE Id='" + i + "'";
@@ -626,10 +626,6 @@ namespace LogXUser
                 MessageBox.Show("Data Not Received/Sent Properly Try Again :(");
                 cr = 0;
             }
-            else
-            {
-                return;
-            }
         }
 
         /// <summary>
@@ -644,21 +640,20 @@ namespace LogXUser
             conp.Open();
             for (int i = 0; i < 25; i++)
             {
-                tempstr = "UPDATE lframetable SET Status='" + "0" + "',DeviceIndex='" + "0" +
-                    "',ManuCode='" + "0" + "',DeviceAddress='" + "0" + "',FunctionCode='" + "0" + "',RegisterAddress='" + "0" + "',RegisterCount='" + "0" + "',AddressType='" + "0" + "'" +
-                    " WHERE Id='" + i + "'";
+                tempstr = "UPDATE lframetable SET Status='0',DeviceIndex='0',ManuCode='0',DeviceAddress='0'," +
+                    "FunctionCode='0',RegisterAddress='0',RegisterCount='0',AddressType='0' WHERE Id='" + i + "'";
                 SqlCommand comm1 = new SqlCommand(tempstr, conp);
                 comm1.ExecuteNonQuery();
             }
             for (int i = 0; i < 200; i++)
             {
-                tempstr = "UPDATE lregistertable SET ParameterName='" + "0" + "',ModbusAddress='" + "0" + "',ParameterLength='" + "0" + "' WHERE Id='" + i + "'";
+                tempstr = "UPDATE lregistertable SET ParameterName='0',ModbusAddress='0',ParameterLength='0' WHERE Id='" + i + "'";
                 SqlCommand comm1 = new SqlCommand(tempstr, conp);
                 comm1.ExecuteNonQuery();
             }
             for (int i = 0; i < 5; i++)
             {
-                tempstr = "UPDATE ldevicestable SET DeviceType='" + "0" + "',DeviceName='" + "0" + "',DeviceAddress='" + "0" + "',ManuCode='" + "0" + "' WHERE Id='" + i + "'";
+                tempstr = "UPDATE ldevicestable SET DeviceType='0',DeviceName='0',DeviceAddress='0',ManuCode='0' WHERE Id='" + i + "'";
                 SqlCommand comm4 = new SqlCommand(tempstr, conp);
                 comm4.ExecuteNonQuery();
             }
