@@ -99,19 +99,19 @@ namespace LogXUser
             // NoOfDev must be numeric text, or Convert.ToInt32 throws.
             if (SrNo < Convert.ToInt32(NoOfDev.Text))
             {
-                string s = DeviceTypeDropDn.Text;
-                string r = DeviceNameDropDn.Text;
-                string t = DeviceAddressInput.Text;
-                string w = ManuCodeInput.Text;
+                string devtype = DeviceTypeDropDn.Text;
+                string devname = DeviceNameDropDn.Text;
+                string devaddress = DeviceAddressInput.Text;
+                string manucode = ManuCodeInput.Text;
                 for (int i = 0; i < SrNo; i++)
                 {
-                    if (t == DGVDeviceDetails.Rows[i].Cells[3].Value.ToString())
+                    if (devaddress == DGVDeviceDetails.Rows[i].Cells[3].Value.ToString())
                     {
                         MessageBox.Show("Existing Device ID :( Change Device ID");
                         return;
                     }
                 }
-                DGVDeviceDetails.Rows.Add(SrNo + 1, s, r, t, w);
+                DGVDeviceDetails.Rows.Add(SrNo + 1, devtype, devname, devaddress, manucode);
                 SrNo++;
                 DeviceAddressInput.Text = "";
                 DeviceNameDropDn.Text = "Select";
@@ -138,9 +138,9 @@ namespace LogXUser
                     cBPortNames.Items.Add(s);
                 }
             }
-            catch (Exception k)
+            catch (Exception ex)
             {
-                MessageBox.Show("Not Succeded" + k);
+                MessageBox.Show("Not Succeded" + ex);
             }
         }
 
@@ -501,7 +501,7 @@ namespace LogXUser
                         SqlConnection con3 = new SqlConnection();
                         con3.ConnectionString = ConfigurationManager.ConnectionStrings["lconnectiondb"].ConnectionString;
                         con3.Open();
-                        int l = 0;
+                        int devrow = 0;
                         // Reads 25 records of 10 bytes from byte 3 on, in the same layout as frame
                         // 6. Record i goes to lframetable row Id=i.
                         for (int i = 0; i < 25; i++)
@@ -530,10 +530,10 @@ namespace LogXUser
                                 " WHERE Id='" + i + "'";
                             SqlCommand comm2 = new SqlCommand(tempstr, con3);
                             comm2.ExecuteNonQuery();
-                            string DType = ""; string DType1 = "";
-                            // Every fifth record (0, 5, 10, 15, 20) also fills mdevicetable row l
-                            // = 0..4. Five frames per device are assumed, and each device is read
-                            // from the first of its frames.
+                            string devname = ""; string devtype = "";
+                            // Every fifth record (0, 5, 10, 15, 20) also fills mdevicetable row
+                            // devrow = 0..4. Five frames per device are assumed, and each device is
+                            // read from the first of its frames.
                             if (i == devframe)
                             {
                                 SqlConnection con4 = new SqlConnection();
@@ -546,18 +546,18 @@ namespace LogXUser
                                 // With none, an empty type and name are written.
                                 while (dr2.Read())
                                 {
-                                    DType = dr2["DeviceMake"].ToString();
+                                    devname = dr2["DeviceMake"].ToString();
 
-                                    DType1 = dr2["DeviceType"].ToString();
+                                    devtype = dr2["DeviceType"].ToString();
                                 }
                                 con4.Close();
-                                tempstr = "UPDATE mdevicetable SET DeviceType=@DeviceType,DeviceName=@DeviceName,DeviceAddress='" + da + "',ManuCode= '" + mc + "' where ID='" + l + "'";
+                                tempstr = "UPDATE mdevicetable SET DeviceType=@DeviceType,DeviceName=@DeviceName,DeviceAddress='" + da + "',ManuCode= '" + mc + "' where ID='" + devrow + "'";
                                 SqlCommand comm4 = new SqlCommand(tempstr, con3);
-                                comm4.Parameters.AddWithValue("@DeviceType", DType1);
-                                comm4.Parameters.AddWithValue("@DeviceName", DType);
+                                comm4.Parameters.AddWithValue("@DeviceType", devtype);
+                                comm4.Parameters.AddWithValue("@DeviceName", devname);
                                 comm4.ExecuteNonQuery();
                                 devframe += 5;
-                                l += 1;
+                                devrow += 1;
                             }
                         }
                         con3.Close();
@@ -980,31 +980,31 @@ namespace LogXUser
         /// </summary>
         private void UpdateDbFrmIntrnt_Click(object sender, EventArgs e)
         {
-            SqlConnection comm;
+            SqlConnection con;
             string DevData;
             NpgsqlConnection conn = new NpgsqlConnection();
             conn.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondbpgs"].ConnectionString;
             conn.Open();
-            NpgsqlCommand posInsertCommand = conn.CreateCommand();
+            NpgsqlCommand pgsCommand = conn.CreateCommand();
             DevData = "select * from devicemake";
-            posInsertCommand.CommandText = DevData;
-            NpgsqlDataReader npdr = posInsertCommand.ExecuteReader();
-            comm = new SqlConnection();
-            comm.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
-            comm.Open();
-            SqlCommand comm3 = new SqlCommand("Delete from mdevicemake; Delete from mframetable; Delete from mregistertable", comm);
+            pgsCommand.CommandText = DevData;
+            NpgsqlDataReader npdr = pgsCommand.ExecuteReader();
+            con = new SqlConnection();
+            con.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
+            con.Open();
+            SqlCommand comm3 = new SqlCommand("Delete from mdevicemake; Delete from mframetable; Delete from mregistertable", con);
             comm3.ExecuteNonQuery();
-            comm.Close();
+            con.Close();
             while (npdr.Read())
             {
-                comm = new SqlConnection();
-                comm.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
-                comm.Open();
+                con = new SqlConnection();
+                con.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
+                con.Open();
                 // The insert lists no columns, so the local table's column order has to match this
                 // value order.
                 SqlCommand comm1 = new SqlCommand("insert into mdevicemake values(@id,@devicetype," +
                     "@devicemake,@manucode,@registeraddress,@registercount," +
-                    "@functioncode)", comm);
+                    "@functioncode)", con);
                 comm1.Parameters.AddWithValue("@id", Convert.ToString(npdr["id"]));
                 comm1.Parameters.AddWithValue("@devicetype", Convert.ToString(npdr["devicetype"]));
                 comm1.Parameters.AddWithValue("@devicemake", Convert.ToString(npdr["devicemake"]));
@@ -1013,27 +1013,27 @@ namespace LogXUser
                 comm1.Parameters.AddWithValue("@registercount", Convert.ToString(npdr["registercount"]));
                 comm1.Parameters.AddWithValue("@functioncode", Convert.ToString(npdr["functioncode"]));
                 comm1.ExecuteNonQuery();
-                comm.Close();
+                con.Close();
             }
             conn.Close();
 
             // The same NpgsqlConnection is reopened for each source table after Close.
             conn.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondbpgs"].ConnectionString;
             conn.Open();
-            posInsertCommand = conn.CreateCommand();
+            pgsCommand = conn.CreateCommand();
             // The name is quoted because PostgreSQL folds unquoted names to lower case and this
             // table name is mixed case.
             DevData = "select * from \"FrameTable1\"";
-            posInsertCommand.CommandText = DevData;
-            npdr = posInsertCommand.ExecuteReader();
+            pgsCommand.CommandText = DevData;
+            npdr = pgsCommand.ExecuteReader();
             while (npdr.Read())
             {
-                comm = new SqlConnection();
-                comm.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
-                comm.Open();
+                con = new SqlConnection();
+                con.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
+                con.Open();
                 SqlCommand comm1 = new SqlCommand("insert into mframetable values(@Id,@Status," +
                     "@ManuCode,@FunctionCode,@RegisterAddress,@RegisterCount,"
-                    + "@AddressType)", comm);
+                    + "@AddressType)", con);
                 comm1.Parameters.AddWithValue("@Id", Convert.ToString(npdr["Id"]));
                 comm1.Parameters.AddWithValue("@Status", Convert.ToString(npdr["Status"]));
                 comm1.Parameters.AddWithValue("@ManuCode", Convert.ToString(npdr["ManuCode"]));
@@ -1042,30 +1042,30 @@ namespace LogXUser
                 comm1.Parameters.AddWithValue("@RegisterCount", Convert.ToString(npdr["RegisterCount"]));
                 comm1.Parameters.AddWithValue("@AddressType", Convert.ToString(npdr["AddressType"]));
                 comm1.ExecuteNonQuery();
-                comm.Close();
+                con.Close();
             }
             conn.Close();
 
             conn.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondbpgs"].ConnectionString;
             conn.Open();
-            posInsertCommand = conn.CreateCommand();
+            pgsCommand = conn.CreateCommand();
             DevData = "select * from \"RegisterTable\"";
-            posInsertCommand.CommandText = DevData;
-            npdr = posInsertCommand.ExecuteReader();
+            pgsCommand.CommandText = DevData;
+            npdr = pgsCommand.ExecuteReader();
             while (npdr.Read())
             {
-                comm = new SqlConnection();
-                comm.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
-                comm.Open();
+                con = new SqlConnection();
+                con.ConnectionString = ConfigurationManager.ConnectionStrings["connectiondb"].ConnectionString;
+                con.Open();
                 SqlCommand comm1 = new SqlCommand("insert into mregistertable values(@Id,@ParameterName,"
-                    + "@ModbusAddress,@ParameterLength,@ManuCode)", comm);
+                    + "@ModbusAddress,@ParameterLength,@ManuCode)", con);
                 comm1.Parameters.AddWithValue("@Id", Convert.ToString(npdr["Id"]));
                 comm1.Parameters.AddWithValue("@ParameterName", Convert.ToString(npdr["ParameterName"]));
                 comm1.Parameters.AddWithValue("@ModbusAddress", Convert.ToString(npdr["ModbusAddress"]));
                 comm1.Parameters.AddWithValue("@ParameterLength", Convert.ToString(npdr["ParameterLength"]));
                 comm1.Parameters.AddWithValue("@ManuCode", Convert.ToString(npdr["ManuCode"]));
                 comm1.ExecuteNonQuery();
-                comm.Close();
+                con.Close();
             }
             conn.Close();
             MessageBox.Show("Sucessfully Updated");
